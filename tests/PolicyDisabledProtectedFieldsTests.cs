@@ -13,7 +13,7 @@ public class PolicyDisabledProtectedFieldsTests
         var all = ProtectedMetadataRegistry.Default.Names.ToArray();
         var relaxed = Relax(ProtectedMetadataRegistry.Default).Names;
         Assert.Equal(all.Except(AclArrayNames), relaxed);
-        Assert.Equal(all.Length - 8, relaxed.Count);
+        Assert.Equal(all.Length - AclArrayNames.Count, relaxed.Count);
         Assert.Equal(all, ProtectedMetadataRegistry.Default.Names);
         Assert.Equal(relaxed, StandardRegistry.Names);
         Assert.Same(StandardRegistry, StandardSchemas.Registry);
